@@ -38,6 +38,7 @@ namespace GALVATRO
                 {
                     MessageBox.Show("体验时间已到，请使用正版汉化补丁！\r\n此为旧版汉化补丁，请自行下载最新版本的汉化补丁！");
                     Application.Exit();
+                    return;
                 }
                 //检查Gta_Sa.exe文件版本是否正确
 				CheckExeVer();

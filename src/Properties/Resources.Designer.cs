@@ -1,0 +1,27 @@
+namespace GALVATRO.Properties
+{
+	/// <summary>
+	/// Strongly typed access to Resources.resx.
+	/// </summary>
+	internal class Resources
+	{
+		static System.Resources.ResourceManager resourceMan;
+		
+		internal static System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+				{
+					resourceMan = new System.Resources.ResourceManager("GALVATRO.Properties.Resources", typeof(Resources).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+		
+		internal static System.Drawing.Bitmap SA
+		{
+			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("SA"); }
+		}
+	}
+}
