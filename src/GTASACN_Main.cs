@@ -47,7 +47,7 @@ namespace GALVATRO
 				//链接字体，伪汉化Gta_Sa.exe
 				WriteCnFile();
 				//运行伪汉化的中文Gta_Sa.exe
-				RunApplication("gta_cn.exe","");
+				RunApplication(Path.Combine(AppPath, "gta_cn.exe"),"");
 			}
 			catch (Exception ex)
 			{
@@ -62,9 +62,9 @@ namespace GALVATRO
 		void CheckExeVer()
 		{
 			//检查Gta_Sa.exe文件版本是否正确
-			if (File.Exists("gta_sa.exe"))
+			if (File.Exists(Path.Combine(AppPath, "gta_sa.exe")))
 			{
-				FileInfo gta_sa = new FileInfo("gta_sa.exe");
+				FileInfo gta_sa = new FileInfo(Path.Combine(AppPath, "gta_sa.exe"));
 				//1.0素材：14,386,176 字节
 				if (gta_sa.Length > 14386176)
 				{
@@ -91,6 +91,9 @@ namespace GALVATRO
 			string sourceFileName;
 			string destFileName;
 			string ResourceName = "";
+			
+			// Backups left by a session that was not restored are moved back first, so they are kept.
+			RestoreFile();
 			
 			//fonts.txd
 			sourceFileName = Path.Combine(AppPath, @"models\fonts.txd");
@@ -180,6 +183,7 @@ namespace GALVATRO
 				Process RunAppEvent = new Process();
 				RunAppEvent.StartInfo.FileName = FilePath;
 				RunAppEvent.StartInfo.Arguments = Arguments;
+				RunAppEvent.StartInfo.WorkingDirectory = AppPath;
 				// Without this line, Exited is never raised and the files would never be restored.
 				RunAppEvent.EnableRaisingEvents = true;
 				RunAppEvent.Exited += new EventHandler(pro_Exited);
@@ -206,6 +210,7 @@ namespace GALVATRO
 						//gta_cn.exe已经关闭，则还原游戏文件，然后退出
 						RestoreFile();
 						Application.Exit();//退出
+						break;
 					}else{
 						//线程休眠1秒
 						System.Threading.Thread.Sleep(1000);
