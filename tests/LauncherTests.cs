@@ -37,20 +37,10 @@ namespace GALVATRO.Tests
 		[Fact]
 		public void StartShowsTrialMessageAndEndsThere()
 		{
-			string currentDirectory = Environment.CurrentDirectory;
-			// The player runs the launcher from the game folder, where CheckExeVer would find gta_sa.exe.
-			Environment.CurrentDirectory = GamePath;
-			try
-			{
-				GTASACN_Main ended = null;
-				List<string> boxes = OnForm(form => { ended = form; return Answer(form, "btnStartCNGame", "OK"); });
-				Assert.StartsWith("\n体验时间已到，请使用正版汉化补丁！", boxes[0]);
-				Assert.True(ended.IsDisposed);
-			}
-			finally
-			{
-				Environment.CurrentDirectory = currentDirectory;
-			}
+			GTASACN_Main ended = null;
+			List<string> boxes = OnForm(form => { ended = form; return Answer(form, "btnStartCNGame", "OK"); });
+			Assert.StartsWith("\n体验时间已到，请使用正版汉化补丁！", boxes[0]);
+			Assert.True(ended.IsDisposed);
 			Assert.Empty(Directory.GetFiles(GamePath, "*.quareno", SearchOption.AllDirectories));
 			Assert.False(File.Exists(Path.Combine(GamePath, "gta_cn.exe")));
 		}
