@@ -40,7 +40,7 @@ namespace GALVATRO
 			this.chkBoxLowSet = new System.Windows.Forms.CheckBox();
 			this.lblReadme = new System.Windows.Forms.Label();
 			this.radioBtnWRJZY = new System.Windows.Forms.RadioButton();
-			this.radioBtnLMYM = new System.Windows.Forms.RadioButton();
+			this.radioBtnLMYY = new System.Windows.Forms.RadioButton();
 			this.label1 = new System.Windows.Forms.Label();
 			this.radioBtnWRYH = new System.Windows.Forms.RadioButton();
 			this.chkBoxHpFonts = new System.Windows.Forms.CheckBox();
@@ -117,17 +117,17 @@ namespace GALVATRO
 			this.radioBtnWRJZY.Text = "微软简综艺";
 			this.radioBtnWRJZY.UseVisualStyleBackColor = false;
 			// 
-			// radioBtnLMYM
+			// radioBtnLMYY
 			// 
-			this.radioBtnLMYM.AutoSize = true;
-			this.radioBtnLMYM.BackColor = System.Drawing.Color.Transparent;
-			this.radioBtnLMYM.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.radioBtnLMYM.Location = new System.Drawing.Point(115, 56);
-			this.radioBtnLMYM.Name = "radioBtnLMYM";
-			this.radioBtnLMYM.Size = new System.Drawing.Size(83, 24);
-			this.radioBtnLMYM.TabIndex = 5;
-			this.radioBtnLMYM.Text = "浪漫雅圆";
-			this.radioBtnLMYM.UseVisualStyleBackColor = false;
+			this.radioBtnLMYY.AutoSize = true;
+			this.radioBtnLMYY.BackColor = System.Drawing.Color.Transparent;
+			this.radioBtnLMYY.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.radioBtnLMYY.Location = new System.Drawing.Point(115, 56);
+			this.radioBtnLMYY.Name = "radioBtnLMYY";
+			this.radioBtnLMYY.Size = new System.Drawing.Size(83, 24);
+			this.radioBtnLMYY.TabIndex = 5;
+			this.radioBtnLMYY.Text = "浪漫雅圆";
+			this.radioBtnLMYY.UseVisualStyleBackColor = false;
 			// 
 			// label1
 			// 
@@ -175,7 +175,7 @@ namespace GALVATRO
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.ClientSize = new System.Drawing.Size(504, 379);
 			this.Controls.Add(this.radioBtnWRYH);
-			this.Controls.Add(this.radioBtnLMYM);
+			this.Controls.Add(this.radioBtnLMYY);
 			this.Controls.Add(this.radioBtnWRJZY);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.lblReadme);
@@ -202,7 +202,7 @@ namespace GALVATRO
 		private System.Windows.Forms.CheckBox chkBoxLowSet;
 		private System.Windows.Forms.Label lblReadme;
 		private System.Windows.Forms.RadioButton radioBtnWRJZY;
-		private System.Windows.Forms.RadioButton radioBtnLMYM;
+		private System.Windows.Forms.RadioButton radioBtnLMYY;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.RadioButton radioBtnWRYH;
 		private System.Windows.Forms.CheckBox chkBoxHpFonts;

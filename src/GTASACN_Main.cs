@@ -127,7 +127,7 @@ namespace GALVATRO
 			{
 				ResourceName = "GALVATRO.SAResources.FontsLMYY";
 			}
-			// Example: LMYM with low settings gives "GALVATRO.SAResources.FontsLMYY_Low.zip". The
+			// Example: LMYY with low settings gives "GALVATRO.SAResources.FontsLMYY_Low.zip". The
 			// name must match the embedded resource exactly.
 			if (chkBoxLowSet.Checked)
 			{
