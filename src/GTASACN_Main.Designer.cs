@@ -36,7 +36,7 @@ namespace GALVATRO
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GTASACN_Main));
 			this.btnStartCNGame = new System.Windows.Forms.Button();
 			this.btnManRestore = new System.Windows.Forms.Button();
-			this.btnCheckUpdate = new System.Windows.Forms.Button();
+			this.btnCredits = new System.Windows.Forms.Button();
 			this.chkBoxLowSet = new System.Windows.Forms.CheckBox();
 			this.lblReadme = new System.Windows.Forms.Label();
 			this.radioBtnWRJZY = new System.Windows.Forms.RadioButton();
@@ -68,16 +68,16 @@ namespace GALVATRO
 			this.btnManRestore.UseVisualStyleBackColor = true;
 			this.btnManRestore.Click += new System.EventHandler(this.btnManRestore_Click);
 			// 
-			// btnCheckUpdate
+			// btnCredits
 			// 
-			this.btnCheckUpdate.Font = new System.Drawing.Font("微软雅黑", 10.5F);
-			this.btnCheckUpdate.Location = new System.Drawing.Point(329, 326);
-			this.btnCheckUpdate.Name = "btnCheckUpdate";
-			this.btnCheckUpdate.Size = new System.Drawing.Size(74, 37);
-			this.btnCheckUpdate.TabIndex = 2;
-			this.btnCheckUpdate.Text = "汉化成员";
-			this.btnCheckUpdate.UseVisualStyleBackColor = true;
-			this.btnCheckUpdate.Click += new System.EventHandler(this.btnCheckUpdate_Click);
+			this.btnCredits.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+			this.btnCredits.Location = new System.Drawing.Point(329, 326);
+			this.btnCredits.Name = "btnCredits";
+			this.btnCredits.Size = new System.Drawing.Size(74, 37);
+			this.btnCredits.TabIndex = 2;
+			this.btnCredits.Text = "汉化成员";
+			this.btnCredits.UseVisualStyleBackColor = true;
+			this.btnCredits.Click += new System.EventHandler(this.btnCredits_Click);
 			// 
 			// chkBoxLowSet
 			// 
@@ -181,7 +181,7 @@ namespace GALVATRO
 			this.Controls.Add(this.lblReadme);
 			this.Controls.Add(this.chkBoxHpFonts);
 			this.Controls.Add(this.chkBoxLowSet);
-			this.Controls.Add(this.btnCheckUpdate);
+			this.Controls.Add(this.btnCredits);
 			this.Controls.Add(this.btnManRestore);
 			this.Controls.Add(this.btnStartCNGame);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -198,7 +198,7 @@ namespace GALVATRO
 		}
 		private System.Windows.Forms.Button btnStartCNGame;
 		private System.Windows.Forms.Button btnManRestore;
-		private System.Windows.Forms.Button btnCheckUpdate;
+		private System.Windows.Forms.Button btnCredits;
 		private System.Windows.Forms.CheckBox chkBoxLowSet;
 		private System.Windows.Forms.Label lblReadme;
 		private System.Windows.Forms.RadioButton radioBtnWRJZY;

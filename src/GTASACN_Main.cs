@@ -323,7 +323,7 @@ namespace GALVATRO
 			}
 		}
 		
-		void btnCheckUpdate_Click(object sender, EventArgs e)
+		void btnCredits_Click(object sender, EventArgs e)
 		{
 			const string credits = "                                   青松工作室出品：\r\n\r\n" +
 			                       "《侠盗猎车圣安地列斯GTASA》Beta8简体中文汉化补丁（兼容WIN7/8）\r\n" +

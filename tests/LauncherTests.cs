@@ -66,7 +66,7 @@ namespace GALVATRO.Tests
 		[Fact]
 		public void CreditsShowTheTeam()
 		{
-			List<string> boxes = OnForm(form => Answer(form, "btnCheckUpdate", "OK"));
+			List<string> boxes = OnForm(form => Answer(form, "btnCredits", "OK"));
 			Assert.StartsWith("青松工作室 by maple_dev\n", boxes[0]);
 			Assert.Contains("策划：maple_dev", boxes[0]);
 			Assert.Contains("完整汉化版本即将发布，敬请期待！", boxes[0]);
