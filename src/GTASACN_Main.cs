@@ -244,24 +244,21 @@ namespace GALVATRO
 		{
 			//strUnZipOutputPath是解压到哪个位置
 			FastZip fz = new FastZip();
-			string filter = null;
 			// The file attributes stored in the archive are applied to the extracted files.
 			fz.RestoreAttributesOnExtract = true;
 			//GetResourcesStream：是从嵌入资源zip文件中读取信息为stream流
 			Stream sourceStream = GetResourcesStream(ResourceName);
 			//AppPath: 当前程序的运行目录，也是逐出之后游戏目录
 			fz.ExtractZip(sourceStream, AppPath, FastZip.Overwrite.Always, null,
-			              filter, null, true, true);
+			              null, null, true, true);
 			//释放流
 			sourceStream.Dispose();
 			sourceStream.Close();
 		}
 		Stream GetResourcesStream(string ResourceName)
 		{
-			Assembly curasm = Assembly.GetExecutingAssembly();
 			// GetManifestResourceStream returns null when no resource has this name.
-			Stream st = curasm.GetManifestResourceStream(ResourceName);
-			return st;
+			return Assembly.GetExecutingAssembly().GetManifestResourceStream(ResourceName);
 		}
 		
 		/// <summary>
