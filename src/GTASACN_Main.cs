@@ -180,14 +180,14 @@ namespace GALVATRO
 		{
 			try
 			{
-				Process RunAppEvent = new Process();
-				RunAppEvent.StartInfo.FileName = FilePath;
-				RunAppEvent.StartInfo.Arguments = Arguments;
-				RunAppEvent.StartInfo.WorkingDirectory = AppPath;
+				Process process = new Process();
+				process.StartInfo.FileName = FilePath;
+				process.StartInfo.Arguments = Arguments;
+				process.StartInfo.WorkingDirectory = AppPath;
 				// Without this line, Exited is never raised and the files would never be restored.
-				RunAppEvent.EnableRaisingEvents = true;
-				RunAppEvent.Exited += new EventHandler(pro_Exited);
-				RunAppEvent.Start();
+				process.EnableRaisingEvents = true;
+				process.Exited += new EventHandler(pro_Exited);
+				process.Start();
 			}
 			catch (Exception ex)
 			{
